@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Builds a scene as Unity would load it: blank placeholder objects by name, scripts whose
+/// inspector fields are set before their Awake, and the host's input.
+/// </summary>
+static class Scene
+{
+	// Far from every drop zone and from the screen.
+	public static readonly Vector3 Away = new Vector3(20, 20, 0);
+
+	/// <summary>A fresh run: engine, saved settings and the game's singletons back to their start.</summary>
+	public static void Fresh(string name = "Test")
+	{
+		Host.Echo = false;
+		Host.Reset();
+		foreach (Type t in new[] { typeof(GameManager), typeof(AdsHandler), typeof(GSSdk), typeof(BgSoundController), typeof(LeadboltController) })
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => !f.IsLiteral))
+				f.SetValue(null, null);
+		Host.StartScene(name);
+	}
+
+	/// <summary>A placeholder with these components, away from everything unless placed.</summary>
+	public static GameObject Make(string name, params Type[] components) { return MakeAt(name, Away, components); }
+
+	public static GameObject MakeAt(string name, Vector3 position, params Type[] components)
+	{
+		GameObject g = new GameObject(name);
+		g.transform.position = position;
+		foreach (Type t in components) g.AddComponent(t.Name);
+		return g;
+	}
+
+	/// <summary>Adds a script whose fields are set, as the inspector would, before its Awake runs.</summary>
+	public static T Add<T>(GameObject g, Action<T> inspector = null) where T : Component
+	{
+		g.SetActive(false);
+		T c = g.AddComponent<T>();
+		if (inspector != null) inspector(c);
+		g.SetActive(true);
+		return c;
+	}
+
+	public static T Add<T>(string name, Action<T> inspector = null) where T : Component { return Add(new GameObject(name), inspector); }
+
+	public static T Get<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+
+	public static bool Printed(string line) { return Host.Output.Contains(line); }
+
+	public static int Count(string line) { return Host.Output.Count(l => l == line); }
+
+	public static bool Shows(string spriteObject, string spriteName)
+	{
+		tk2dSprite s = Get<tk2dSprite>(spriteObject);
+		return s.spriteId == s.Collection.GetSpriteIdByName(spriteName);
+	}
+
+	public static void MouseAt(Vector3 world)
+	{
+		Vector3 p = Camera.main.WorldToScreenPoint(world);
+		Host.MouseMove(p.x, p.y);
+	}
+
+	/// <summary>Presses on the object's centre, drags it to a world point and holds it there.</summary>
+	public static void DragTo(string name, Vector3 to, int frames = 1)
+	{
+		Vector3 from = GameObject.Find(name).transform.position;
+		MouseAt(from);
+		Host.MouseDown();
+		Host.Step();
+		MouseAt(to);
+		Host.Step(frames);
+	}
+
+	public static void Release()
+	{
+		Host.MouseUp();
+		Host.Step();
+	}
+}
