@@ -130,10 +130,16 @@ public class AdsHandler
 	
 	public void InitializeAdmobInterstitial()
 	{
+		interstitial = new InterstitialAd(lcGPAdmobIntstl);
+		interstitial.LoadAd(createAdRequest());
 	}
 	
 	public void ShowAdmobInterstitial()
 	{
+		if(interstitial.IsLoaded())
+		{
+			interstitial.Show();
+		}
 	}
 	
 	private AdRequest createAdRequest() 
@@ -204,10 +210,12 @@ public class AdsHandler
 	//*******************************************
 	public void StartGoogleAnalyticSession()
 	{
+		lcGoogleAnalytics.StartSession();
 	}
 	
 	public void EndGoogleAnalyticSession()
 	{
+		lcGoogleAnalytics.StopSession();
 	}
 	
 	public void LogScreenGoogleAnalytic(string screenName)

@@ -11,6 +11,9 @@ public class GoogleAnalyticsV3 : MonoBehaviour
 	public string bundleIdentifier;
 	public string bundleVersion;
 
+	public void StartSession() { Host.Print("Analytics: start session " + androidTrackingCode); }
+	public void StopSession() { Host.Print("Analytics: stop session " + androidTrackingCode); }
+
 	public void LogScreen(string title) { Host.Print("Analytics: screen " + title); }
 
 	public void LogEvent(string eventCategory, string eventAction, string eventLabel, long value)

@@ -97,7 +97,7 @@ public class iTween : MonoBehaviour
 	{
 		if (stopped) return;
 		elapsed += Host.DeltaTime;
-		float p = duration <= 0 ? 1 : Math.Min(1f, elapsed / duration);
+		float p = elapsed + 1e-4f >= duration ? 1 : elapsed / duration;
 		if (kind == Kind.Punch)
 			Value = p >= 1 ? from : from + to * (float)(Math.Sin(p * Math.PI * 4) * (1 - p));
 		else

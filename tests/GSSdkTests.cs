@@ -3,24 +3,15 @@ using Xunit;
 
 public class GSSdkTests
 {
-	static GSSdk Sdk(params AdSequence[] sequences)
-	{
-		GoogleAnalyticsV3 tracker = Scene.Make("GoogleAnalytics").AddComponent<GoogleAnalyticsV3>();
-		return Scene.Add<GSSdk>("GSSdk", s =>
-		{
-			s.googleAnalytics = tracker;
-			s.adSequences = sequences;
-			s.gpAdmobInterstitialID = "gp-interstitial";
-			s.gpChartboostID = "gp-chartboost";
-			s.amChartboostID = "am-chartboost";
-		});
-	}
+	static AdSequence Sequence(params AdNetwork[] networks) { return new AdSequence { adSequence = networks }; }
 
 	[Fact]
 	public void ShowSequenceSkipsOnlyTheFirstCallThenRotatesAndWraps()
 	{
 		Scene.Fresh();
-		GSSdk sdk = Sdk(new AdSequence { adSequence = new[] { AdNetwork.ADMOBINTERSTITIAL, AdNetwork.EMPTY, AdNetwork.CHARTBOOST }, skipFirst = true });
+		AdSequence rotation = Sequence(AdNetwork.ADMOBINTERSTITIAL, AdNetwork.EMPTY, AdNetwork.CHARTBOOST);
+		rotation.skipFirst = true;
+		GSSdk sdk = Scene.Sdk(rotation);
 		Host.Step();
 		Host.Output.Clear();
 
@@ -34,5 +25,65 @@ public class GSSdkTests
 		Assert.True(Scene.Printed("Chartboost: show interstitial Default"));
 		sdk.ShowSequence(0);
 		Assert.Equal(2, Scene.Count("AdMob: show interstitial gp-interstitial"));
+		int printed = Host.Output.Count;
+		sdk.ShowSequence(1);
+		Assert.Equal(printed, Host.Output.Count);
+		Assert.Equal(1, rotation.Count);
+	}
+
+	[Fact]
+	public void OnlyNetworksNamedInASequenceStartOnceAndTheBannerHasItsSize()
+	{
+		Scene.Fresh();
+		Scene.Add<GSSdk>("GSSdk", s =>
+		{
+			s.googleAnalytics = Scene.Make("GoogleAnalytics").AddComponent<GoogleAnalyticsV3>();
+			s.adSequences = new[] { Sequence(AdNetwork.HEYZAP, AdNetwork.LEADBOLTALERT), Sequence(AdNetwork.HEYZAP) };
+			s.gpHeyzapID = "gp-heyzap";
+			s.admobBanner = true;
+			s.admobBannerSize = BannerSize.Leaderboard;
+			s.gpAdmobBannerID = "gp-banner";
+		});
+		Host.Step();
+
+		Assert.Equal(new[] { "AdMob: banner gp-banner Leaderboard at Top", "AdMob: load banner gp-banner", "AdMob: show banner gp-banner", "Heyzap: start gp-heyzap" }, Host.Output);
+	}
+
+	[Fact]
+	public void AmazonTakesItsOwnIdsAndGooglePlayIsTheRest()
+	{
+		foreach (AndroidStore store in new[] { AndroidStore.Amazon, AndroidStore.GooglePlay })
+		{
+			Scene.Fresh();
+			GSSdk sdk = Scene.Add<GSSdk>("GSSdk", s =>
+			{
+				s.googleAnalytics = Scene.Make("GoogleAnalytics").AddComponent<GoogleAnalyticsV3>();
+				s.adSequences = new[] { Sequence(AdNetwork.CHARTBOOST) };
+				s.androidStore = store;
+				s.amChartboostID = "am-chartboost";
+				s.gpChartboostID = "gp-chartboost";
+				s.amRateUsURL = "am-rate";
+				s.gpRateUsURL = "gp-rate";
+			});
+			string prefix = store == AndroidStore.Amazon ? "am-" : "gp-";
+			Assert.True(Scene.Printed("Chartboost: init " + prefix + "chartboost"));
+			Assert.Equal(prefix + "rate", sdk.RateUsURL());
+		}
+	}
+
+	[Fact]
+	public void LogScreenReachesTheTrackerAndIsSkippedOnceItIsGone()
+	{
+		Scene.Fresh();
+		GSSdk sdk = Scene.Sdk();
+		GSSdk.Instance.LogScreen("Menu");
+		Assert.True(Scene.Printed("Analytics: screen Menu"));
+
+		Object.Destroy(sdk.googleAnalytics);
+		Host.Step();
+		Host.Output.Clear();
+		GSSdk.Instance.LogScreen("Menu");
+		GSSdk.Instance.LogEvent("a", "b", "c", 1);
+		Assert.Empty(Host.Output);
 	}
 }

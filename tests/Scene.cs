@@ -37,17 +37,21 @@ static class Scene
 		return g;
 	}
 
-	/// <summary>Adds a script whose fields are set, as the inspector would, before its Awake runs.</summary>
-	public static T Add<T>(GameObject g, Action<T> inspector = null) where T : Component
-	{
-		g.SetActive(false);
-		T c = g.AddComponent<T>();
-		if (inspector != null) inspector(c);
-		g.SetActive(true);
-		return c;
-	}
+	public static T Add<T>(string name, Action<T> inspector) where T : Component { return Host.Add(new GameObject(name), inspector); }
 
-	public static T Add<T>(string name, Action<T> inspector = null) where T : Component { return Add(new GameObject(name), inspector); }
+	/// <summary>The ads and analytics hub with a tracker, Google Play ids and these sequences.</summary>
+	public static GSSdk Sdk(params AdSequence[] sequences)
+	{
+		GameObject hub = new GameObject("GSSdk");
+		GoogleAnalyticsV3 tracker = hub.AddComponent<GoogleAnalyticsV3>();
+		return Host.Add<GSSdk>(hub, s =>
+		{
+			s.googleAnalytics = tracker;
+			s.adSequences = sequences;
+			s.gpAdmobInterstitialID = "gp-interstitial";
+			s.gpChartboostID = "gp-chartboost";
+		});
+	}
 
 	public static T Get<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
 

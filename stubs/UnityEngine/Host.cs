@@ -89,6 +89,19 @@ namespace UnityEngine
 			for (int i = 0; i < frames; i++) Frame();
 		}
 
+		/// <summary>
+		/// Adds a script whose fields are set, as Unity sets them from the scene, before its Awake.
+		/// </summary>
+		public static T Add<T>(GameObject g, Action<T> inspector) where T : Component
+		{
+			bool active = g.activeSelf;
+			g.SetActive(false);
+			T c = g.AddComponent<T>();
+			inspector(c);
+			g.SetActive(active);
+			return c;
+		}
+
 		/// <summary>Steps the frames that make up this many simulated seconds.</summary>
 		public static void Wait(float seconds)
 		{
