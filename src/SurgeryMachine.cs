@@ -363,6 +363,17 @@ public class SurgeryMachine : MonoBehaviour
 				}
 			}
 		}
+		if(GameObject.Find("drills").transform.position.y > -1.498654f){
+			if(GameObject.Find("drills").transform.position.y < 0.2051238f){
+				if(GameObject.Find("drills").transform.position.x < -0.008745968f){
+					if(GameObject.Find("drills").transform.position.x > -0.6079605f && GameManager.Instance.doneDrill && doneplate1==false){
+						Destroy(GameObject.Find("drills").GetComponent<Drag>());
+						GameObject.Find("ItemPlaced").audio.Play();
+						GameManager.Instance.doneDrill=false;
+					}
+				}
+			}
+		}
 		if(donebone==false && GameManager.Instance.doneDrill==false && donexray){
 			GameObject.Find("plates").transform.parent=GameObject.Find("BigImage").transform;
 			GameObject.Find("Boneset").transform.parent=GameObject.Find("BigImage").transform;

@@ -4,7 +4,10 @@ public class Test : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		GameManager.Instance.indicationbovie = GameObject.Find("indicationbovie");
+		GameManager.Instance.indicationbovie1 = GameObject.Find("indicationbovie1");
+		GameManager.Instance.indicationbovie2 = GameObject.Find("indicationbovie2");
+		GameManager.Instance.indicationbovie3 = GameObject.Find("indicationbovie3");
 	}
 	
 	// Update is called once per frame
@@ -24,7 +27,7 @@ public class Test : MonoBehaviour {
 		{
 			
 			GameManager.Instance.indicationbovie.SetActive(false);
-			GameManager.Instance. counter++;
+			GameManager.Instance. counter1++;
 			Destroy(collision.gameObject);
 		} 
 		// Destroy is deferred until the end of the frame, so the destroyed object's name can still

@@ -4,6 +4,7 @@ public class temprature : MonoBehaviour {
 	private float timesethoscope = 0;
 	private GameObject forward;
 	private GameObject welldone;
+	private bool donesethoscope = true, donethermameter = true;
 	// Use this for initialization
 	void Start () {
 		// GameObject.Find skips inactive objects, so the reference must be taken before hiding it.
@@ -37,6 +38,27 @@ public class temprature : MonoBehaviour {
 		if (Application.platform == RuntimePlatform.Android) {
 			if(Input.GetKey(KeyCode.Escape)){
 				Application.LoadLevel(6);
+			}
+		}
+		
+		if(GameObject.Find("Stethoscope4").transform.position.y > GameObject.Find("Character").transform.position.y - 1f){
+			if(GameObject.Find("Stethoscope4").transform.position.y < GameObject.Find("Character").transform.position.y + 1f){
+				if(GameObject.Find("Stethoscope4").transform.position.x < GameObject.Find("Character").transform.position.x + 1f){
+					if(GameObject.Find("Stethoscope4").transform.position.x > GameObject.Find("Character").transform.position.x - 1f && donesethoscope){
+						donesethoscope = false;
+						GameManager.Instance.issethoscopedone = true;
+					}
+				}
+			}
+		}
+		if(GameObject.Find("thermameter4").transform.position.y > GameObject.Find("Mouth").transform.position.y - 0.5f){
+			if(GameObject.Find("thermameter4").transform.position.y < GameObject.Find("Mouth").transform.position.y + 0.5f){
+				if(GameObject.Find("thermameter4").transform.position.x < GameObject.Find("Mouth").transform.position.x + 0.5f){
+					if(GameObject.Find("thermameter4").transform.position.x > GameObject.Find("Mouth").transform.position.x - 0.5f && donethermameter){
+						donethermameter = false;
+						GameManager.Instance.istharamamter = true;
+					}
+				}
 			}
 		}
 		

@@ -1,13 +1,14 @@
 // Stand-in for 2D Toolkit (plain, not its code): blank placeholder sprites, with no art. A
 // collection answers each sprite name with the same id every time, as a set of blank sprites that
-// holds every name; an animation clip ends after a fixed time.
+// holds every name; sprite 0, which a sprite shows at first, is the blank itself. An animation
+// clip ends after a fixed time.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 
 public class tk2dSpriteCollectionData
 {
-	public List<string> spriteNames = new List<string>();
+	public List<string> spriteNames = new List<string> { "blank" };
 
 	public int GetSpriteIdByName(string name)
 	{

@@ -33,7 +33,7 @@ static class Scene
 	{
 		GameObject g = new GameObject(name);
 		g.transform.position = position;
-		foreach (Type t in components) g.AddComponent(t.Name);
+		foreach (Type t in components) g.AddComponent(t);
 		return g;
 	}
 
@@ -51,6 +51,14 @@ static class Scene
 			s.gpAdmobInterstitialID = "gp-interstitial";
 			s.gpChartboostID = "gp-chartboost";
 		});
+	}
+
+	/// <summary>Makes the placeholder of that name, or the one there is, a button that messages the target.</summary>
+	public static void Button(string name, GameObject target, string message)
+	{
+		tk2dButton b = (GameObject.Find(name) ?? Make(name)).AddComponent<tk2dButton>();
+		b.targetObject = target;
+		b.messageName = message;
 	}
 
 	public static T Get<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }

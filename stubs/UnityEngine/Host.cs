@@ -281,7 +281,7 @@ namespace UnityEngine
 		internal static bool Holds(Transform t, Vector3 center, Vector3 size, Vector2 point)
 		{
 			Vector3 c = t.TransformPoint(center), s = t.lossyScale;
-			return Math.Abs(point.x - c.x) <= Math.Abs(size.x * s.x) / 2 && Math.Abs(point.y - c.y) <= Math.Abs(size.y * s.y) / 2;
+			return Math.Abs(point.x - c.x) < Math.Abs(size.x * s.x) / 2 && Math.Abs(point.y - c.y) < Math.Abs(size.y * s.y) / 2;
 		}
 
 		private static List<BoxCollider> Boxes()

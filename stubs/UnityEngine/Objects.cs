@@ -117,7 +117,7 @@ namespace UnityEngine
 			return AddComponent(type);
 		}
 
-		internal Component AddComponent(Type type)
+		public Component AddComponent(Type type)
 		{
 			foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true))
 				if (GetComponent(required.type) == null) AddComponent(required.type);
