@@ -178,7 +178,7 @@ public class Utils
 	}
 	public static void unlockScior()
 	{
-		PlayerPrefsX.SetBool("HEALER",true);
+		PlayerPrefsX.SetBool("SCIOR",true);
 	}
 
 	public static void punch()
