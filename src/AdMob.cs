@@ -25,7 +25,7 @@ public class AdMob {
 
 	public void ShowInterstitial()
 	{
-		if (interstitial != null && interstitial.IsLoaded()) {
+		if (interstitial.IsLoaded()) {
 			interstitial.Show();
 			RequestInterstitial(interstitialID);
 		}

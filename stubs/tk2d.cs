@@ -38,7 +38,7 @@ public class tk2dSpriteAnimationClip
 
 public class tk2dSpriteAnimator : MonoBehaviour
 {
-	public const float ClipSeconds = 1f;
+	private const float ClipSeconds = 1f;
 
 	public Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip> AnimationCompleted;
 

@@ -48,17 +48,14 @@ namespace UnityEngine
 
 	public class Shader
 	{
-		public string name;
-
-		public static Shader Find(string name) { return new Shader { name = name }; }
+		public static Shader Find(string name) { return new Shader(); }
 	}
 
 	public class Material
 	{
-		public Shader shader;
 		public Color color;
 
-		public Material(Shader shader) { this.shader = shader; }
+		public Material(Shader shader) { }
 	}
 
 	public class Sprite : Object { }
@@ -113,7 +110,7 @@ namespace UnityEngine
 	{
 		private static Camera mainCamera;
 
-		public float orthographicSize = 2.4f;
+		private const float orthographicSize = 2.4f;
 
 		public static Camera main
 		{

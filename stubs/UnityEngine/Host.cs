@@ -114,8 +114,8 @@ namespace UnityEngine
 		public static void MouseDown() { mouseHeld = true; pendingDown = true; }
 		public static void MouseUp() { mouseHeld = false; pendingUp = true; }
 
+		/// <summary>Presses a key, which stays held for the rest of the run.</summary>
 		public static void KeyDown(KeyCode key) { keysHeld.Add(key); pendingKeys.Add(key); }
-		public static void KeyUp(KeyCode key) { keysHeld.Remove(key); }
 
 		/// <summary>
 		/// Presses the scene button (tk2dButton) on the active object of that name, in the next
