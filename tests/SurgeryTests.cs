@@ -3,9 +3,10 @@ using Xunit;
 
 public class SurgeryTests
 {
-	static GameObject Build()
+	static GameObject Build(bool girl = false)
 	{
 		Scene.Fresh("Surgery");
+		GameManager.Instance.isgril = girl;
 		Scene.Sdk(new AdSequence { adSequence = new[] { AdNetwork.EMPTY } }, new AdSequence { adSequence = new[] { AdNetwork.CHARTBOOST } });
 		foreach (string n in new[] { "bg", "AnticepticAfter", "Rashes" }) Scene.Make(n, typeof(tk2dSprite));
 		foreach (string n in new[] { "injectionAnim", "stichesanim", "opneranmim", "BandageAnim", "Closeanim" }) Scene.Make(n, typeof(tk2dSpriteAnimator));
@@ -113,9 +114,10 @@ public class SurgeryTests
 	}
 
 	[Fact]
-	public void BackLoadsTheCheckUpOnAndroid()
+	public void TheGirlsBackgroundAndBackLoadsTheCheckUpOnAndroid()
 	{
-		Build();
+		Build(girl: true);
+		Assert.True(Scene.Shows("bg", "gameplay4"));
 		Host.Platform = RuntimePlatform.Android;
 		Host.KeyDown(KeyCode.Escape);
 		Host.Step();
