@@ -4,12 +4,6 @@ using Xunit;
 
 public class PlayScenesTests
 {
-	static void Drop(string tool, float x, float y)
-	{
-		Scene.DragTo(tool, new Vector3(x, y, 0));
-		Scene.Release();
-	}
-
 	static void CheckUp(bool girl)
 	{
 		Scene.Fresh("CheckUp");
@@ -32,7 +26,7 @@ public class PlayScenesTests
 	{
 		CheckUp(false);
 		Assert.False(GameObject.Find("Welldone") || GameObject.Find("Forward"));
-		Drop("Stethoscope4", 0, -0.5f);
+		Scene.Drop("Stethoscope4", 0, -0.5f);
 		Assert.True(Scene.Get<AudioSource>("heartbeat").isPlaying);
 		Assert.True(Scene.Shows("Mouth", "mouth2_03"));
 		Assert.Null(Scene.Get<Drag>("thermameter4"));
@@ -40,7 +34,7 @@ public class PlayScenesTests
 		Assert.False(Scene.Get<AudioSource>("heartbeat").isPlaying);
 		Assert.True(Scene.Shows("Mouth", "mouth1_03"));
 
-		Drop("thermameter4", 0.4f, 0.3f);
+		Scene.Drop("thermameter4", 0.4f, 0.3f);
 		Host.Wait(3.1f);
 		Assert.Equal(-2.92f, GameObject.Find("DepthMask").transform.position.x);
 		Assert.True(GameObject.Find("Welldone") && GameObject.Find("Forward"));
@@ -53,11 +47,11 @@ public class PlayScenesTests
 	{
 		CheckUp(true);
 		Assert.True(Scene.Shows("Mouth", "mouth1_04") && Scene.Shows("Character", "girl"));
-		Drop("Stethoscope4", 0, -0.5f);
+		Scene.Drop("Stethoscope4", 0, -0.5f);
 		Assert.True(Scene.Shows("Mouth", "mouth2_04"));
 		Host.Wait(4);
 		Assert.True(Scene.Shows("Mouth", "mouth1_04"));
-		Drop("thermameter4", 0.49f, 0.1f);
+		Scene.Drop("thermameter4", 0.49f, 0.1f);
 		Host.Wait(3.1f);
 		Assert.Equal(-2.92f, GameObject.Find("DepthMask").transform.position.x);
 
@@ -82,14 +76,14 @@ public class PlayScenesTests
 		Host.Step();
 		Assert.True(Scene.Shows("bg", "gameplay4"));
 
-		Drop("hammer", -0.7f, -0.5f);
+		Scene.Drop("hammer", -0.7f, -0.5f);
 		Host.Wait(0.1f);
 		Assert.Equal(new Vector3(-0.7930586f, -0.5843505f, 0), GameObject.Find("hammer").transform.position);
 		Assert.True(Scene.Get<AudioSource>("sound_ouch").isPlaying);
 		Host.Wait(1.2f);
 		Assert.Equal(5.427413f, GameObject.Find("hammer").transform.position.x);
 
-		Drop("injection", -2.0f, 0.1f);
+		Scene.Drop("injection", -2.0f, 0.1f);
 		Host.Wait(1.7f);
 		Assert.Equal(0, Scene.Get<tk2dSprite>("indicator_hammer").color.a);
 		Assert.Equal(1, Scene.Get<tk2dSprite>("slide").color.a);

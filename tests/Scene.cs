@@ -90,6 +90,13 @@ static class Scene
 		Host.Step(frames);
 	}
 
+	/// <summary>Drags the object to a world point, holds it there for some frames and lets go.</summary>
+	public static void Drop(string name, float x, float y, int holdFrames = 1)
+	{
+		DragTo(name, new Vector3(x, y, 0), holdFrames);
+		Release();
+	}
+
 	public static void Release()
 	{
 		Host.MouseUp();

@@ -38,12 +38,6 @@ public class SurgeryTests
 		return surgery;
 	}
 
-	static void Drop(string tool, float x, float y, int holdFrames = 1)
-	{
-		Scene.DragTo(tool, new Vector3(x, y, 0), holdFrames);
-		Scene.Release();
-	}
-
 	// Takes a bone with the tweezer's tip at a pick point, then puts the bone on the plate.
 	static void MoveBone(string bone, Vector3 pick)
 	{
@@ -65,23 +59,23 @@ public class SurgeryTests
 		Assert.True(Scene.Printed("Chartboost: show interstitial Default"));
 		Assert.False(GameObject.Find("Forward"));
 
-		Drop("Scissor", 3.2f, 1.2f);
+		Scene.Drop("Scissor", 3.2f, 1.2f);
 		Host.Wait(5.1f);
-		Drop("Scissor", -0.3f, -0.4f, 100);
+		Scene.Drop("Scissor", -0.3f, -0.4f, 100);
 		Assert.True(Scene.Get<ParticleSystem>("Sparkles").isPlaying);
 		Assert.False(Scene.Get<AudioSource>("soapApply").isPlaying);
 		Host.Wait(4.1f);
 
-		Drop("injection", -0.4f, -0.5f);
+		Scene.Drop("injection", -0.4f, -0.5f);
 		Host.Wait(2.3f);
 		Assert.True(GameObject.Find("injectionSpot"));
-		Drop("Scalple", -0.4f, -0.5f);
+		Scene.Drop("Scalple", -0.4f, -0.5f);
 		Host.Wait(1.3f);
 		Host.Press("Cottonuser");
 		Host.Wait(1.1f);
-		Drop("CottonCleanBlood", -1.95f, -0.6f, 110);
+		Scene.Drop("CottonCleanBlood", -1.95f, -0.6f, 110);
 		Assert.Equal(0, Scene.Get<tk2dSprite>("BloodAnim").color.a, 2);
-		Drop("Opener", -0.4f, -0.5f);
+		Scene.Drop("Opener", -0.4f, -0.5f);
 		Host.Wait(2.3f);
 		Host.Press("Tweezerbtn");
 		Host.Wait(1.1f);
@@ -90,17 +84,17 @@ public class SurgeryTests
 		MoveBone("Bone4", new Vector3(-1.5f, 0.1f, 0));
 		MoveBone("Bone2", new Vector3(-1.8f, -0.3f, 0));
 		Host.Wait(1.2f);
-		Drop("Boneset", -0.3f, -0.6f);
-		Drop("plates", -0.3f, -0.6f);
+		Scene.Drop("Boneset", -0.3f, -0.6f);
+		Scene.Drop("plates", -0.3f, -0.6f);
 		Host.Wait(1.1f);
 		Assert.True(GameManager.Instance.doneDrill);
-		Drop("drills", -0.3f, -0.6f);
+		Scene.Drop("drills", -0.3f, -0.6f);
 		Assert.False(GameManager.Instance.doneDrill);
 		Assert.Null(Scene.Get<Drag>("drills"));
 		Host.Wait(3.2f);
 		Assert.False(GameObject.Find("Closeanim"));
 
-		Drop("Stiches", -0.3f, 0);
+		Scene.Drop("Stiches", -0.3f, 0);
 		Host.Wait(1.3f);
 		Host.Press("Bandagebtnuse");
 		Host.Press("Band", 2);

@@ -277,11 +277,19 @@ namespace UnityEngine
 			mouseTarget = null;
 		}
 
-		// Whether a box (centre and size in the object's space) holds a world point, in x and y.
+		// A box's world centre and half its size, from its centre and size in the object's space.
+		private static Vector3 Area(Transform t, Vector3 center, Vector3 size, out Vector3 half)
+		{
+			Vector3 s = t.lossyScale;
+			half = new Vector3(Math.Abs(size.x * s.x) / 2, Math.Abs(size.y * s.y) / 2, 0);
+			return t.TransformPoint(center);
+		}
+
+		// Whether a box holds a world point, in x and y.
 		internal static bool Holds(Transform t, Vector3 center, Vector3 size, Vector2 point)
 		{
-			Vector3 c = t.TransformPoint(center), s = t.lossyScale;
-			return Math.Abs(point.x - c.x) < Math.Abs(size.x * s.x) / 2 && Math.Abs(point.y - c.y) < Math.Abs(size.y * s.y) / 2;
+			Vector3 half, c = Area(t, center, size, out half);
+			return Math.Abs(point.x - c.x) < half.x && Math.Abs(point.y - c.y) < half.y;
 		}
 
 		private static List<BoxCollider> Boxes()
@@ -298,14 +306,12 @@ namespace UnityEngine
 				for (int j = i + 1; j < boxes.Count; j++)
 				{
 					BoxCollider a = boxes[i], b = boxes[j];
-					Vector3 ca = a.transform.TransformPoint(a.center), cb = b.transform.TransformPoint(b.center);
-					Vector3 sa = a.transform.lossyScale, sb = b.transform.lossyScale;
-					if (Math.Abs(ca.x - cb.x) * 2 > Math.Abs(a.size.x * sa.x) + Math.Abs(b.size.x * sb.x)) continue;
-					if (Math.Abs(ca.y - cb.y) * 2 > Math.Abs(a.size.y * sa.y) + Math.Abs(b.size.y * sb.y)) continue;
+					Vector3 ha, hb, ca = Area(a.transform, a.center, a.size, out ha), cb = Area(b.transform, b.center, b.size, out hb);
+					if (Math.Abs(ca.x - cb.x) > ha.x + hb.x || Math.Abs(ca.y - cb.y) > ha.y + hb.y) continue;
 					now.Add((a, b));
 					if (touching.Contains((a, b))) continue;
-					if (a && b) Send(a.gameObject, "OnTriggerEnter", b);
-					if (a && b) Send(b.gameObject, "OnTriggerEnter", a);
+					Send(a.gameObject, "OnTriggerEnter", b);
+					Send(b.gameObject, "OnTriggerEnter", a);
 				}
 			touching = now;
 		}

@@ -45,9 +45,7 @@ namespace UnityEngine
 
 		public static Object FindObjectOfType(Type type)
 		{
-			foreach (GameObject g in Host.objects.ToList())
-				if (g.activeInHierarchy && g.GetComponent(type) != null) return g.GetComponent(type);
-			return null;
+			return Host.objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
