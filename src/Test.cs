@@ -4,6 +4,7 @@ public class Test : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		GameManager.Instance.counter1 = 1;
 		GameManager.Instance.indicationbovie = GameObject.Find("indicationbovie");
 		GameManager.Instance.indicationbovie1 = GameObject.Find("indicationbovie1");
 		GameManager.Instance.indicationbovie2 = GameObject.Find("indicationbovie2");

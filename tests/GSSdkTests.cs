@@ -86,4 +86,28 @@ public class GSSdkTests
 		GSSdk.Instance.LogEvent("a", "b", "c", 1);
 		Assert.Empty(Host.Output);
 	}
+
+	[Fact]
+	public void TheOpeningSceneLoadedAgainKeepsTheFirstHubAndStartsNoNetworkTwice()
+	{
+		Scene.Fresh("Splash");
+		GSSdk first = null;
+		foreach (string id in new[] { "first", "second" })
+		{
+			GSSdk hub = Scene.Add<GSSdk>("GSSdk", s =>
+			{
+				s.googleAnalytics = Scene.Make("GoogleAnalytics").AddComponent<GoogleAnalyticsV3>();
+				s.adSequences = new[] { Sequence(AdNetwork.HEYZAP) };
+				s.gpHeyzapID = id;
+			});
+			first = first ?? hub;
+			Host.Step();
+			Application.LoadLevel(0);
+			Host.Step();
+		}
+
+		Assert.True(Scene.Printed("Heyzap: start first"));
+		Assert.False(Scene.Printed("Heyzap: start second"));
+		Assert.Same(first, GSSdk.Instance);
+	}
 }

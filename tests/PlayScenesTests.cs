@@ -174,38 +174,43 @@ public class PlayScenesTests
 	}
 
 	[Fact]
-	public void BovieCleansEachSpotOnceAndTheBoardPraisesAtTen()
+	public void BovieCleansEachSpotOnceAndTheBoardPraisesAtTenInEachRound()
 	{
 		Scene.Fresh("Bovie");
-		foreach (string n in new[] { "Bgstory", "Welldone", "BtnPress" }) Scene.Make(n, typeof(AudioSource));
-		string[] hints = { "indicationbovie", "indicationbovie1", "indicationbovie2", "indicationbovie3" };
-		foreach (string n in hints) Scene.Make(n);
-		// Nine spots, so the count runs from its start of 1 to 10.
-		string[] spots = { "Blood1", "Blood2", "Blood3", "Blood4", "Blood5", "Blood1", "Blood2", "Blood3", "Blood4" };
-		GameObject[] placed = spots.Select((n, i) => Scene.MakeAt(n, new Vector3(-6 + i * 1.5f, -1, 0), typeof(BoxCollider))).ToArray();
-		Scene.MakeAt("Bovie", new Vector3(0, 2, 0), typeof(DragTool), typeof(Test));
-		GameObject board = Scene.Make("Board");
-		Scene.Button("Forward", board, "forward1");
-		board.AddComponent<Board>();
-		Host.Step();
-		Assert.False(GameObject.Find("Forward"));
-
-		Scene.DragTo("Bovie", placed[0].transform.position);
-		Host.Step();
-		Assert.False(placed[0]);
-		Assert.False(GameObject.Find("indicationbovie") || GameObject.Find("indicationbovie1"));
-		Assert.True(GameObject.Find("indicationbovie2") && GameObject.Find("indicationbovie3"));
-		Assert.Equal(2, GameManager.Instance.counter1);
-
-		for (int i = 1; i < placed.Length; i++)
+		// The second round comes after the first in the same run, with GameManager kept.
+		for (int round = 0; round < 2; round++)
 		{
-			Scene.MouseAt(placed[i].transform.position);
-			Host.Step(2);
+			Host.StartScene("Bovie");
+			foreach (string n in new[] { "Bgstory", "Welldone", "BtnPress" }) Scene.Make(n, typeof(AudioSource));
+			string[] hints = { "indicationbovie", "indicationbovie1", "indicationbovie2", "indicationbovie3" };
+			foreach (string n in hints) Scene.Make(n);
+			// Nine spots, so the count runs from its start of 1 to 10.
+			string[] spots = { "Blood1", "Blood2", "Blood3", "Blood4", "Blood5", "Blood1", "Blood2", "Blood3", "Blood4" };
+			GameObject[] placed = spots.Select((n, i) => Scene.MakeAt(n, new Vector3(-6 + i * 1.5f, -1, 0), typeof(BoxCollider))).ToArray();
+			Scene.MakeAt("Bovie", new Vector3(0, 2, 0), typeof(DragTool), typeof(Test));
+			GameObject board = Scene.Make("Board");
+			Scene.Button("Forward", board, "forward1");
+			board.AddComponent<Board>();
+			Host.Step();
+			Assert.False(GameObject.Find("Forward"));
+
+			Scene.DragTo("Bovie", placed[0].transform.position);
+			Host.Step();
+			Assert.False(placed[0]);
+			Assert.False(GameObject.Find("indicationbovie") || GameObject.Find("indicationbovie1"));
+			Assert.True(GameObject.Find("indicationbovie2") && GameObject.Find("indicationbovie3"));
+			Assert.Equal(2, GameManager.Instance.counter1);
+
+			for (int i = 1; i < placed.Length; i++)
+			{
+				Scene.MouseAt(placed[i].transform.position);
+				Host.Step(2);
+			}
+			Scene.Release();
+			Assert.True(placed.All(p => !p));
+			Assert.True(GameObject.Find("Welldone") && GameObject.Find("Forward"));
+			Host.Press("Forward");
+			Assert.Equal(5, Host.LevelLoaded);
 		}
-		Scene.Release();
-		Assert.True(placed.All(p => !p));
-		Assert.True(GameObject.Find("Welldone") && GameObject.Find("Forward"));
-		Host.Press("Forward");
-		Assert.Equal(5, Host.LevelLoaded);
 	}
 }

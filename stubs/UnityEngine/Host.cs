@@ -149,7 +149,7 @@ namespace UnityEngine
 			pendingKeys.Clear();
 
 			foreach (MonoBehaviour b in Behaviours())
-				if (b.awoken && !b.started && b.enabled && b.gameObject.activeInHierarchy)
+				if (b.awoken && !b.started && b.enabled && b.gameObject.activeInHierarchy && !Doomed(b))
 				{
 					b.started = true;
 					Call(b, "Start", null);
@@ -163,7 +163,7 @@ namespace UnityEngine
 			foreach (Action press in presses) press();
 
 			foreach (MonoBehaviour b in updating)
-				if (!b.destroyed && b.enabled && b.gameObject.activeInHierarchy) Call(b, "Update", null);
+				if (!b.destroyed && b.enabled && b.gameObject.activeInHierarchy && !Doomed(b)) Call(b, "Update", null);
 
 			foreach (Routine r in routines.ToList())
 			{
@@ -198,6 +198,12 @@ namespace UnityEngine
 			WaitForSeconds wait = r.steps.Current as WaitForSeconds;
 			r.frame = frame;
 			r.resumeAt = wait == null ? 0 : Time + wait.seconds;
+		}
+
+		// Whether the script or its object waits for destruction at the end of the frame.
+		private static bool Doomed(MonoBehaviour b)
+		{
+			return doomed.Contains(b) || doomed.Contains(b.gameObject);
 		}
 
 		private static IEnumerable<MonoBehaviour> Behaviours()
