@@ -47,6 +47,7 @@ public class DragColor : MonoBehaviour
 
     private void OnMouseUp()
     {
+        Screen.showCursor = true;
         if (this.ActionUpEvent != null)
         {
             this.ActionUpEvent();

@@ -57,7 +57,7 @@ public class DragLine : MonoBehaviour
         base.transform.position = new Vector2(vector.x + 0.19f, vector.y - 0.32f);
         this.mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         this.mousePos.z = 0f;
-        if (!this.pointsList.Contains(this.mousePos))
+        if (!this.pointsList.Contains(vector))
         {
             this.pointsList.Add(vector);
             this.line.SetVertexCount(this.pointsList.Count);

@@ -242,13 +242,15 @@ public class GSSdk : MonoBehaviour {
 		if(!initialized)
 		{
 			//Google Analytics
-			googleAnalytics.androidTrackingCode = gPAnalyticsTrackingCode;
-			googleAnalytics.IOSTrackingCode = aSAnalyticsTrackingCode;
-			// Platforms other than iOS and Android use the Google Play tracking code.
-			googleAnalytics.otherTrackingCode = gPAnalyticsTrackingCode;
-			googleAnalytics.productName = productName;
-			googleAnalytics.bundleVersion = bundleVersion;
-			googleAnalytics.bundleIdentifier = bundleIdentifier;
+			if (googleAnalytics) {
+				googleAnalytics.androidTrackingCode = gPAnalyticsTrackingCode;
+				googleAnalytics.IOSTrackingCode = aSAnalyticsTrackingCode;
+				// Platforms other than iOS and Android use the Google Play tracking code.
+				googleAnalytics.otherTrackingCode = gPAnalyticsTrackingCode;
+				googleAnalytics.productName = productName;
+				googleAnalytics.bundleVersion = bundleVersion;
+				googleAnalytics.bundleIdentifier = bundleIdentifier;
+			}
 
 			// Only Amazon switches stores. Any other androidStore value takes the Google Play ids.
 			if (androidStore == AndroidStore.Amazon) {
@@ -509,8 +511,8 @@ public class GSSdk : MonoBehaviour {
 	
 	public void ShowBanner()
 	{
+		initializeAdmobBanner();
 		if (adMob != null && adMob.bannerView != null) {
-			initializeAdmobBanner();
 			adMob.bannerView.Show();
 		}
 	}

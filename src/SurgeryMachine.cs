@@ -62,7 +62,7 @@ public class SurgeryMachine : MonoBehaviour
 		forwardbtn.SetActive(false);
 		iTween.MoveTo(indicationhand,iTween.Hash("x",2.920867f,"y",0.7235072f,"easeType",iTween.EaseType.linear,"time",1f,
 		                                         "loopType",iTween.LoopType.loop));
-		GSSdk.Instance.LogScreen("MainMenuScene");
+		GSSdk.Instance.LogScreen("SurgeryScene");
 		GSSdk.Instance.ShowSequence(1);
 	}
 	

@@ -43,7 +43,7 @@ public class toppingsDialogScene : MonoBehaviour {
 	
 		
 		GameManager.Instance.buttonsDressup = GameObject.Find("buttons");
-        mainScript = new toppings();
+        mainScript = (toppings)FindObjectOfType(typeof(toppings));
 	
 	}
 	
@@ -135,6 +135,13 @@ void clickOnItem(int num)
 		 destroyChilds();
 		}
         
+     }
+	
+	else if (GameManager.Instance.s_DialogObjectName.Equals("bandage"))
+     {
+		 GameObject.Find("BtnPress").audio.Play();
+		mainScript.addSelectedItem(num);
+		 destroyChilds();
      }
 	
 	}

@@ -86,7 +86,9 @@ public class DragTests
 		Assert.Equal(3, clones.transform.childCount);
 		Near(At("Brush"), clones.transform.GetChild(2).position);
 		Assert.NotNull(clones.transform.GetChild(2).GetComponent<tk2dSprite>());
+		Assert.False(Screen.showCursor);
 		Scene.Release();
+		Assert.True(Screen.showCursor);
 
 		Scene.MakeAt("Pen", new Vector3(1, 0, 0), typeof(DragLine));
 		DragBy("Pen", Vector3.zero, new Vector3(0, 0.1f, 0), new Vector3(0, 0.1f, 0));

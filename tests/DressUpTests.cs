@@ -12,7 +12,7 @@ public class DressUpTests
 		Scene.Make("Sparkles", typeof(Renderer), typeof(ParticleSystem));
 		GameObject dressUp = Scene.Make("DressUp");
 		GameObject buttons = Scene.Make("buttons");
-		foreach (string n in new[] { "BtnMask", "BtnCloth", "hatbtn", "Stethbtn" })
+		foreach (string n in new[] { "BtnMask", "BtnCloth", "hatbtn", "Stethbtn", "BandageBtnUp" })
 		{
 			Scene.Button(n, dressUp, n);
 			GameObject.Find(n).transform.parent = buttons.transform;
@@ -40,13 +40,15 @@ public class DressUpTests
 		{
 			new[] { "BtnMask", "maskd (", "MaskObject", "mask (" }, new[] { "BtnCloth", "clothd (", "ClothObject", "cloth (" },
 			new[] { "hatbtn", "hatd (", "HatObject", "hats (" }, new[] { "Stethbtn", "sethod (", "SethoObject", "setho (" },
+			new[] { "BandageBtnUp", "bandd (", "BandageObject", "band (" },
 		};
+		GameManager.Instance.readybandage = true;
 		foreach (string[] c in categories)
 		{
 			Host.Press(c[0]);
 			Assert.False(GameObject.Find("buttons"));
 			for (int i = 1; i <= 10; i++)
-				Assert.Equal(c[0] != "hatbtn" && i % 2 == 1 ? 1 : 0, GameObject.Find(c[1] + i + ")").transform.childCount);
+				Assert.Equal(c[0] != "hatbtn" && c[0] != "BandageBtnUp" && i % 2 == 1 ? 1 : 0, GameObject.Find(c[1] + i + ")").transform.childCount);
 
 			Click(GameObject.Find(c[1] + "2)").transform.position);
 			Assert.True(Scene.Shows(c[2], c[3] + "2)"));

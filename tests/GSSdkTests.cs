@@ -50,6 +50,24 @@ public class GSSdkTests
 	}
 
 	[Fact]
+	public void WithoutATrackerTheNetworksStartAndShowBannerRequestsTheBannerNotAskedAtStart()
+	{
+		Scene.Fresh();
+		Scene.Add<GSSdk>("GSSdk", s =>
+		{
+			s.adSequences = new[] { Sequence(AdNetwork.HEYZAP) };
+			s.gpHeyzapID = "gp-heyzap";
+			s.gpAdmobBannerID = "gp-banner";
+		});
+		Host.Step();
+		Assert.Equal(new[] { "Heyzap: start gp-heyzap" }, Host.Output);
+
+		Host.Output.Clear();
+		GSSdk.Instance.ShowBanner();
+		Assert.True(Scene.Printed("AdMob: banner gp-banner SmartBanner at Top") && Scene.Printed("AdMob: show banner gp-banner"));
+	}
+
+	[Fact]
 	public void AmazonTakesItsOwnIdsAndGooglePlayIsTheRest()
 	{
 		foreach (AndroidStore store in new[] { AndroidStore.Amazon, AndroidStore.GooglePlay })

@@ -55,7 +55,7 @@ public class SurgeryTests
 	public void TheWholeProcedureEndsInTheChosenBandageAndTheNextLevel()
 	{
 		Build();
-		Assert.True(Scene.Printed("Analytics: screen MainMenuScene"));
+		Assert.True(Scene.Printed("Analytics: screen SurgeryScene"));
 		Assert.True(Scene.Printed("Chartboost: show interstitial Default"));
 		Assert.False(GameObject.Find("Forward"));
 
