@@ -155,9 +155,7 @@ public class toppings : MonoBehaviour {
 			 	Debug.Log ("Dress Selected" + pItemNumber);
 	
 		
-				GameObject k=GameObject.Find("BandageObject");
-	
-				_SBandage = k.GetComponent<tk2dSprite>();
+				_SBandage = GameObject.Find("BandageObject").GetComponent<tk2dSprite>();
 	
 				if(_SBandage != null)
 				{
@@ -176,9 +174,7 @@ public class toppings : MonoBehaviour {
 			
                GameManager.Instance.i_SelectedMask = pItemNumber;
 
-				GameObject q=GameObject.Find("MaskObject");
-	
-				_SMask = q.GetComponent<tk2dSprite>();
+				_SMask = GameObject.Find("MaskObject").GetComponent<tk2dSprite>();
 	
 				if(_SMask != null)
 				{
@@ -194,9 +190,7 @@ public class toppings : MonoBehaviour {
 			
                   GameManager.Instance.i_SelectedCloth = pItemNumber;
 
-				GameObject w=GameObject.Find("ClothObject");
-	
-				_SCloth = w.GetComponent<tk2dSprite>();
+				_SCloth = GameObject.Find("ClothObject").GetComponent<tk2dSprite>();
 	
 				if(_SCloth != null)
 				{
@@ -210,9 +204,7 @@ public class toppings : MonoBehaviour {
 			
 				GameManager.Instance.i_Selectedhat = pItemNumber;
 				
-				GameObject e=GameObject.Find("HatObject");
-	
-				_Shat = e.GetComponent<tk2dSprite>();
+				_Shat = GameObject.Find("HatObject").GetComponent<tk2dSprite>();
 	
 				if(_Shat != null)
 				{
@@ -227,9 +219,7 @@ public class toppings : MonoBehaviour {
 			
                   GameManager.Instance.i_Selectedstetho = pItemNumber;
 				
-				GameObject r=GameObject.Find("SethoObject");
-	
-				_Sstethoscpe = r.GetComponent<tk2dSprite>();
+				_Sstethoscpe = GameObject.Find("SethoObject").GetComponent<tk2dSprite>();
 	
 				if(_Sstethoscpe != null)
 				{
