@@ -127,10 +127,7 @@ public class Utils
 	/// </summary>
 	public static void changeSpriteColor(tk2dSprite sprite,float rValue, float gValue, float bValue)
 	{
-		float calculatedvalue1 = rValue/255;
-		float calculatedvalue2 = gValue/255;
-		float calculatedvalue3 = bValue/255;
-		sprite.color = new Color(calculatedvalue1,calculatedvalue2,calculatedvalue3);
+		sprite.color = new Color(rValue/255,gValue/255,bValue/255);
 	}
 
 	/// <summary>
