@@ -33,12 +33,12 @@ public class DragColor : MonoBehaviour
 
     private void OnMouseDrag()
     {
-        Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
-        base.transform.position = vector;
-        GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(this.MaskObject, new Vector3(vector.x - 0.55f, vector.y, 0f), Quaternion.identity);
-        gameObject.transform.parent = this.MaskClones.transform;
-        gameObject.transform.position = new Vector3(vector.x, vector.y, 0f);
+        Vector3 cursorPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
+        Vector3 cursorPosition = Camera.main.ScreenToWorldPoint(cursorPoint) + this.offset;
+        base.transform.position = cursorPosition;
+        GameObject maskClone = (GameObject)UnityEngine.Object.Instantiate(this.MaskObject, new Vector3(cursorPosition.x - 0.55f, cursorPosition.y, 0f), Quaternion.identity);
+        maskClone.transform.parent = this.MaskClones.transform;
+        maskClone.transform.position = new Vector3(cursorPosition.x, cursorPosition.y, 0f);
         if (this.ActionMoveEvent != null)
         {
             this.ActionMoveEvent();

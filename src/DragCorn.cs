@@ -42,10 +42,8 @@ public class DragCorn : MonoBehaviour
     private void OnMouseDrag()
     {
         Debug.Log("DRAG CALLED");
-        Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
-        Vector2 vector2 = new Vector2(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y);
-        RaycastHit2D raycastHit2D = Physics2D.Raycast(vector2, Vector2.zero, 0f);
+        Vector2 mousePoint = new Vector2(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y);
+        RaycastHit2D raycastHit2D = Physics2D.Raycast(mousePoint, Vector2.zero, 0f);
         if (raycastHit2D && GameManager.Instance.readytopress)
         {
             if (GameManager.Instance.corn1)

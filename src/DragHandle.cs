@@ -30,11 +30,11 @@ public class DragHandle : MonoBehaviour
 
     private void OnMouseDrag()
     {
-        Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 a = Camera.main.ScreenToWorldPoint(position) + this.offset;
-        if (a.y < -1.380335f && a.y > -3.030296f)
+        Vector3 cursorPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
+        Vector3 cursorPosition = Camera.main.ScreenToWorldPoint(cursorPoint) + this.offset;
+        if (cursorPosition.y < -1.380335f && cursorPosition.y > -3.030296f)
         {
-            base.transform.position = new Vector2(0.09928334f, a.y);
+            base.transform.position = new Vector2(0.09928334f, cursorPosition.y);
         }
         if (this.ActionMoveEvent != null)
         {

@@ -52,14 +52,14 @@ public class DragLine : MonoBehaviour
 
     private void OnMouseDrag()
     {
-        Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
-        base.transform.position = new Vector2(vector.x + 0.19f, vector.y - 0.32f);
+        Vector3 cursorPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
+        Vector3 cursorPosition = Camera.main.ScreenToWorldPoint(cursorPoint) + this.offset;
+        base.transform.position = new Vector2(cursorPosition.x + 0.19f, cursorPosition.y - 0.32f);
         this.mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         this.mousePos.z = 0f;
-        if (!this.pointsList.Contains(vector))
+        if (!this.pointsList.Contains(cursorPosition))
         {
-            this.pointsList.Add(vector);
+            this.pointsList.Add(cursorPosition);
             this.line.SetVertexCount(this.pointsList.Count);
             this.line.SetPosition(this.pointsList.Count - 1, this.pointsList[this.pointsList.Count - 1]);
         }

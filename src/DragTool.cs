@@ -55,9 +55,9 @@ public class DragTool : MonoBehaviour
 
     private void OnMouseDrag()
     {
-        Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-        Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
-        base.transform.position = vector;
+        Vector3 cursorPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
+        Vector3 cursorPosition = Camera.main.ScreenToWorldPoint(cursorPoint) + this.offset;
+        base.transform.position = cursorPosition;
         if (this.ActionMoveEvent != null)
         {
             this.ActionMoveEvent();
