@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class LockInApps : MonoBehaviour
 {
-    public LockInApps()
-    {
-    }
-
     private void Start()
     {
         if (!PlayerPrefsX.GetBool("isFirstTime", false))

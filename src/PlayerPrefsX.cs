@@ -2,13 +2,9 @@ using UnityEngine;
 
 public class PlayerPrefsX
 {
-    public PlayerPrefsX()
-    {
-    }
-
     public static void SetBool(string name, bool booleanValue)
     {
-        PlayerPrefs.SetInt(name, (!booleanValue) ? 0 : 1);
+        PlayerPrefs.SetInt(name, booleanValue ? 1 : 0);
     }
 
     public static bool GetBool(string name)
