@@ -520,7 +520,7 @@ public class GSSdk : MonoBehaviour {
 	public void initializeAdColony()
 	{
 		// Runs once for every ADCOLONY entry across all sequences.
-		AdColony.OnVideoFinished = OnAdColongVideoFinished;
+		AdColony.OnVideoFinished = OnAdColonyVideoFinished;
 				
 		string store = "google";
 		AdColony.Configure("version:" + bundleVersion + ",store:" + store , adColonyAppID, new string[] { adColonyZoneID });
@@ -542,7 +542,7 @@ public class GSSdk : MonoBehaviour {
 		}
 	}
 	
-	private void OnAdColongVideoFinished(bool ad_was_shown)
+	private void OnAdColonyVideoFinished(bool ad_was_shown)
 	{
 		Debug.Log("AdColony: On Video Finished");
 		// This callback is triggered when the video is closed.
