@@ -15,8 +15,6 @@ public class DragLine : MonoBehaviour
 
     private List<Vector3> pointsList;
 
-    private Vector3 mousePos;
-
     private bool oprationdone = true;
 
     public event Action ActionDownEvent;
@@ -55,8 +53,6 @@ public class DragLine : MonoBehaviour
         Vector3 cursorPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
         Vector3 cursorPosition = Camera.main.ScreenToWorldPoint(cursorPoint) + this.offset;
         base.transform.position = new Vector2(cursorPosition.x + 0.19f, cursorPosition.y - 0.32f);
-        this.mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        this.mousePos.z = 0f;
         if (!this.pointsList.Contains(cursorPosition))
         {
             this.pointsList.Add(cursorPosition);
